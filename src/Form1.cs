@@ -69,6 +69,19 @@ namespace canmi
                 System.Environment.Exit(0);
             }
 
+            // load địa chỉ máy chủ
+
+            path = AppDomain.CurrentDomain.BaseDirectory + "Cai Dat\\server.tct";
+
+            if (File.Exists(path))
+            {
+                String diaChiServer = File.ReadAllText(path);
+                if (diaChiServer != "")
+                {
+                    server = diaChiServer;
+                }
+            }
+
             load_BangDiem();        // bảng điểm
             load_Can();             // cân
             load_PhieuIn();         // thông tin phiếu in

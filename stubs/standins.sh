@@ -1,0 +1,46 @@
+#!/bin/bash
+# Starts the stand-ins that canmi talks to on this machine, runs COMMAND with them, then stops them:
+#   the screen      Xvfb :99, when no DISPLAY is set
+#   the web server  php -S 127.0.0.1:8080 serving stubs/server (data in $CANMI_DATA, /tmp/canmi-data)
+#   the scale       a pty pair: the program's end /tmp/canmi-scale, the far end /tmp/canmi-scale-dev (stubs/scale.sh)
+#   the board       a pty pair: the program's end /tmp/canmi-board, the far end /tmp/canmi-board-dev, logged to /tmp/canmi-board.log
+#   the printer     CUPS with a cups-pdf queue "PDF" as default printer, tickets in $HOME/PDF
+# Usage: stubs/standins.sh COMMAND...
+cd "$(dirname "$0")/.." || exit 1
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null' EXIT
+
+if [ -z "$DISPLAY" ]; then
+    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    pids+=($!)
+    export DISPLAY=:99
+fi
+export MONO_IOMAP=all
+
+export CANMI_DATA=${CANMI_DATA:-/tmp/canmi-data}
+php -S 127.0.0.1:8080 -t stubs/server >/dev/null 2>&1 &
+pids+=($!)
+
+gcc -shared -fPIC -o /tmp/canmi-ptyioctl.so stubs/ptyioctl.c -ldl || exit 1
+export LD_PRELOAD=/tmp/canmi-ptyioctl.so
+for thietBi in scale board; do
+    socat pty,raw,echo=0,link=/tmp/canmi-$thietBi pty,raw,echo=0,link=/tmp/canmi-$thietBi-dev &
+    pids+=($!)
+done
+sleep 1
+# keep the program's ends open, so that the pairs live on when the program closes its ports
+for thietBi in scale board; do
+    sleep infinity < /tmp/canmi-$thietBi &
+    pids+=($!)
+done
+cat /tmp/canmi-board-dev > /tmp/canmi-board.log &
+pids+=($!)
+
+pgrep -x cupsd >/dev/null || cupsd
+sed 's/^\*PaperDimension A5\/A5: .*/*PaperDimension A5\/A5: "420 595.5"/' \
+    /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > /tmp/canmi-pdf.ppd
+for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+lpadmin -p PDF -v cups-pdf:/ -P /tmp/canmi-pdf.ppd -E && lpadmin -d PDF
+
+for i in 1 2 3 4 5 6 7 8 9 10; do php -r 'exit(@fsockopen("127.0.0.1", 8080) ? 0 : 1);' && break; sleep 0.5; done
+"$@"
