@@ -834,6 +834,7 @@ namespace canmi
                         }));
 
                         canLan1 = true;
+                        dangCan = true;
 
                         guiThongBao("Đang lấy khối lượng từ cân ...");
 
@@ -879,6 +880,7 @@ namespace canmi
                             }));
 
                             canLan1 = false;
+                            dangCan = true;
 
                             guiThongBao("Đang lấy khối lượng từ cân ...");
 
@@ -918,6 +920,7 @@ namespace canmi
                     }
                     catch { }
 
+                    dangCan = false;
                     guiThongBao("Đã ngừng cân.");
                 }
             })).Start();

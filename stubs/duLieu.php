@@ -1,17 +1,10 @@
 <?php
 // Stand-in for the company's web server: the data its canmi/*.php pages share. Plain text files, one
-// record a line, fields separated by |, in $CANMI_DATA, seeded from stubs/server/data when it doesn't exist.
+// record a line, fields separated by |, in $CANMI_DATA, which stubs/standins.sh seeds from stubs/server/data.
 
 function tepDuLieu($ten)
 {
-    $thuMuc = getenv('CANMI_DATA') ?: sys_get_temp_dir() . '/canmi-data';
-    if (!is_dir($thuMuc)) {
-        mkdir($thuMuc, 0777, true);
-        foreach (glob(__DIR__ . '/server/data/*.txt') as $tep) {
-            copy($tep, $thuMuc . '/' . basename($tep));
-        }
-    }
-    return $thuMuc . '/' . $ten;
+    return (getenv('CANMI_DATA') ?: '/tmp/canmi-data') . '/' . $ten;
 }
 
 function docBanGhi($ten)

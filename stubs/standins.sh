@@ -18,6 +18,7 @@ fi
 export MONO_IOMAP=all
 
 export CANMI_DATA=${CANMI_DATA:-/tmp/canmi-data}
+[ -d "$CANMI_DATA" ] || cp -r stubs/server/data "$CANMI_DATA"
 php -S 127.0.0.1:8080 -t stubs/server >/dev/null 2>&1 &
 pids+=($!)
 
@@ -36,7 +37,10 @@ done
 cat /tmp/canmi-board-dev > /tmp/canmi-board.log &
 pids+=($!)
 
-pgrep -x cupsd >/dev/null || cupsd
+if ! pgrep -x cupsd >/dev/null; then
+    cupsd -f &
+    pids+=($!)
+fi
 sed 's/^\*PaperDimension A5\/A5: .*/*PaperDimension A5\/A5: "420 595.5"/' \
     /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > /tmp/canmi-pdf.ppd
 for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done

@@ -1,0 +1,65 @@
+using System;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static canmi.Tests.GiaoDien;
+
+namespace canmi.Tests
+{
+    public class DangNhapTests
+    {
+        [Fact]
+        public void DangNhap_MoManHinhChinhVoiLoiChao()
+        {
+            Form1 f = DangNhap("an");
+            try
+            {
+                Assert.Equal("CHƯƠNG TRÌNH CÂN - 20/12/2019", f.Text);
+                Assert.Equal("XIN CHÀO, AN", Tim(f, "lblNV").Text);
+                Assert.Equal("TRAMCAN1", Tim(f, "tenTramCan").Text);
+                Assert.False(Application.OpenForms.OfType<Login>().Single().Visible);
+            }
+            finally
+            {
+                Dong(f);
+            }
+        }
+
+        [Fact]
+        public void DangNhap_TenRongBiTuChoi()
+        {
+            Login l = new Login();
+            l.Show();
+            try
+            {
+                Assert.Equal(new[] { "Vui Lòng Nhập Tên Nhân Viên!" }, TraLoiHopThoai(() => Nhan(l, "btnDangNhap")));
+                Assert.Empty(Application.OpenForms.OfType<Form1>());
+                Assert.True(l.Visible);
+            }
+            finally
+            {
+                l.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DongManHinhChinh_DongCongVaTroLaiDangNhap()
+        {
+            Form1 f = DangNhap("an");
+            SerialPort can = (SerialPort)Truong(f, "_serialPort");
+            SerialPort bangDiem = (SerialPort)Truong(f, "_serialPortBangDiem");
+            Assert.True(can.IsOpen && bangDiem.IsOpen);
+            try
+            {
+                f.Close();
+                Assert.False(can.IsOpen || bangDiem.IsOpen);
+                Assert.Single(Application.OpenForms.OfType<Login>(), l => l.Visible);
+            }
+            finally
+            {
+                Dong(f);
+            }
+        }
+    }
+}
