@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,6 +20,25 @@ namespace canmi.Tests
                 Assert.Equal("XIN CHÀO, AN", Tim(f, "lblNV").Text);
                 Assert.Equal("TRAMCAN1", Tim(f, "tenTramCan").Text);
                 Assert.False(Application.OpenForms.OfType<Login>().Single().Visible);
+            }
+            finally
+            {
+                Dong(f);
+            }
+        }
+
+        [Fact]
+        public void MoManHinhChinh_DocCaiDatTram()
+        {
+            Form1 f = DangNhap("an");
+            try
+            {
+                String thuMuc = AppDomain.CurrentDomain.BaseDirectory + "Cai Dat/";
+                Assert.Equal(File.ReadAllText(thuMuc + "server.tct"), Truong(f, "server"));
+                Assert.Equal(File.ReadAllText(thuMuc + "phieuin.tct").Split('|'), new[] { "tenCty", "diaChi", "sdt", "kyTen" }.Select(x => Truong(f, x)));
+                Assert.Equal("/tmp/canmi-scale", ((SerialPort)Truong(f, "_serialPort")).PortName);
+                Assert.Equal("/tmp/canmi-board", ((SerialPort)Truong(f, "_serialPortBangDiem")).PortName);
+                Assert.Equal(9600, ((SerialPort)Truong(f, "_serialPort")).BaudRate);
             }
             finally
             {
