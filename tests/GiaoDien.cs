@@ -44,12 +44,30 @@ namespace canmi.Tests
         {
             if (!f.IsDisposed)
             {
+                if ((bool)Truong(f, "dangCan"))
+                {
+                    DungCan(f);
+                }
                 f.Close();
             }
             foreach (Login l in Application.OpenForms.OfType<Login>().ToList())
             {
                 l.Dispose();
             }
+        }
+
+        // NHẬN SỐ CÂN: starts reading the scale
+        public static void NhanCan(Form1 f)
+        {
+            Nhan(f, "btnNhanSoCan");
+            Cho(() => (bool)Truong(f, "dangCan") && Tim(f, "btnNhanSoCan").Text == "DỪNG");
+        }
+
+        // DỪNG: stops reading the scale, and waits for the reading thread to end
+        public static void DungCan(Form1 f)
+        {
+            Nhan(f, "btnNhanSoCan");
+            Cho(() => !(bool)Truong(f, "dangCan") && !((System.Threading.Thread)Truong(f, "t")).IsAlive);
         }
 
         public static Control Tim(Form f, String ten)
