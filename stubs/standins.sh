@@ -25,25 +25,24 @@ pids+=($!)
 gcc -shared -fPIC -o /tmp/canmi-ptyioctl.so stubs/ptyioctl.c -ldl || exit 1
 export LD_PRELOAD=/tmp/canmi-ptyioctl.so
 for thietBi in scale board; do
+    rm -f /tmp/canmi-$thietBi /tmp/canmi-$thietBi-dev
     socat pty,raw,echo=0,link=/tmp/canmi-$thietBi pty,raw,echo=0,link=/tmp/canmi-$thietBi-dev &
     pids+=($!)
 done
-sleep 1
-# keep the program's ends open, so that the pairs live on when the program closes its ports
-for thietBi in scale board; do
-    sleep infinity < /tmp/canmi-$thietBi &
-    pids+=($!)
+for i in $(seq 20); do
+    [ -e /tmp/canmi-scale ] && [ -e /tmp/canmi-scale-dev ] && [ -e /tmp/canmi-board ] && [ -e /tmp/canmi-board-dev ] && break
+    sleep 0.25
 done
 cat /tmp/canmi-board-dev > /tmp/canmi-board.log &
 pids+=($!)
 
-if ! pgrep -x cupsd >/dev/null; then
+if [ "$(lpstat -r 2>/dev/null)" != "scheduler is running" ]; then
     cupsd -f &
     pids+=($!)
 fi
 sed 's/^\*PaperDimension A5\/A5: .*/*PaperDimension A5\/A5: "420 595.5"/' \
     /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > /tmp/canmi-pdf.ppd
-for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+for i in 1 2 3 4 5 6 7 8 9 10; do [ "$(lpstat -r 2>/dev/null)" = "scheduler is running" ] && break; sleep 0.5; done
 lpadmin -p PDF -v cups-pdf:/ -P /tmp/canmi-pdf.ppd -E && lpadmin -d PDF
 
 for i in 1 2 3 4 5 6 7 8 9 10; do php -r 'exit(@fsockopen("127.0.0.1", 8080) ? 0 : 1);' && break; sleep 0.5; done

@@ -52,7 +52,6 @@ namespace canmi.Tests
                 Cho(() => BangDiemTu(viTri).Contains("=00125901\r"));
                 Cho(() => Tim(f, "TLCan1").Text == "12,590" && Tim(f, "lblDate1").Text != "");
                 DungCan(f);
-                Assert.Equal("Thông Báo: Đã ngừng cân.", Tim(f, "status").Text);
 
                 viTri = new FileInfo(tepBangDiem).Length;
                 NhanCan(f);
@@ -83,8 +82,7 @@ namespace canmi.Tests
 
                 NhanCan(f);
                 GuiKhung(f, 20000);
-                Cho(() => Tim(f, "TLCan1").Text == "20,400" && Tim(f, "TLCan2").Text == "5,000" && Tim(f, "lblDate2").Text != "");
-                Assert.Equal("15,400", Tim(f, "TLHang").Text);
+                Cho(() => Tim(f, "TLCan1").Text == "20,400" && Tim(f, "TLCan2").Text == "5,000" && Tim(f, "TLHang").Text == "15,400");
                 DungCan(f);
 
                 // after a first weighing the box can't be checked

@@ -60,14 +60,15 @@ namespace canmi.Tests
         public static void NhanCan(Form1 f)
         {
             Nhan(f, "btnNhanSoCan");
-            Cho(() => (bool)Truong(f, "dangCan") && Tim(f, "btnNhanSoCan").Text == "DỪNG");
+            Cho(() => (bool)Truong(f, "dangCan") && Tim(f, "btnNhanSoCan").Text == "DỪNG" && ((System.Threading.Thread)Truong(f, "t")).IsAlive);
         }
 
-        // DỪNG: stops reading the scale, and waits for the reading thread to end
+        // DỪNG: stops reading the scale, and waits for the reading thread to end and the status to say so
         public static void DungCan(Form1 f)
         {
             Nhan(f, "btnNhanSoCan");
-            Cho(() => !(bool)Truong(f, "dangCan") && !((System.Threading.Thread)Truong(f, "t")).IsAlive);
+            Cho(() => !(bool)Truong(f, "dangCan") && !((System.Threading.Thread)Truong(f, "t")).IsAlive
+                && Tim(f, "status").Text == "Thông Báo: Đã ngừng cân.");
         }
 
         public static Control Tim(Form f, String ten)
