@@ -60,7 +60,8 @@ namespace canmi.Tests
         public static void NhanCan(Form1 f)
         {
             Nhan(f, "btnNhanSoCan");
-            Cho(() => (bool)Truong(f, "dangCan") && Tim(f, "btnNhanSoCan").Text == "DỪNG" && ((System.Threading.Thread)Truong(f, "t")).IsAlive);
+            Cho(() => (bool)Truong(f, "dangCan") && Tim(f, "btnNhanSoCan").Text == "DỪNG" 
+                && Truong(f, "t") is System.Threading.Thread t && t.IsAlive);
         }
 
         // DỪNG: stops reading the scale, and waits for the reading thread to end and the status to say so
