@@ -149,7 +149,7 @@ namespace canmi.Tests
             return thongBao;
         }
 
-        // the invoices of a station on the server stand-in, one line each
+        // the invoices of all stations on the server stand-in, one line each
         public static List<String> HoaDonTrenServer()
         {
             String tep = Path.Combine(thuMucDuLieu, "baocao.txt");
@@ -165,11 +165,17 @@ namespace canmi.Tests
             return soHoaDon;
         }
 
+        // the grid row of an invoice, or null
+        public static DataGridViewRow DongLuoi(Form1 f, String soHoaDon)
+        {
+            return ((DataGridView)Tim(f, "dgv")).Rows.Cast<DataGridViewRow>().SingleOrDefault(x => (String)x.Cells[1].Value == soHoaDon);
+        }
+
         // chooses the grid row of an invoice, as a click on it does
         public static void ChonHoaDon(Form1 f, String soHoaDon)
         {
             DataGridView dgv = (DataGridView)Tim(f, "dgv");
-            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(x => (String)x.Cells[1].Value == soHoaDon);
+            DataGridViewRow row = DongLuoi(f, soHoaDon);
             dgv.ClearSelection();
             row.Selected = true;
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)

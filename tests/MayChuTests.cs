@@ -15,11 +15,6 @@ namespace canmi.Tests
             return File.ReadAllLines(Path.Combine(thuMucDuLieu, tep)).Where(x => x != "").Select(x => x.Split('|')[1]).ToArray();
         }
 
-        static DataGridViewRow Dong(Form1 f, String soHoaDon)
-        {
-            return ((DataGridView)Tim(f, "dgv")).Rows.Cast<DataGridViewRow>().SingleOrDefault(x => (String)x.Cells[1].Value == soHoaDon);
-        }
-
         static String[] TrenServer(String soHoaDon)
         {
             return HoaDonTrenServer().Select(x => x.Split('|')).SingleOrDefault(x => x[1] == soHoaDon);
@@ -36,7 +31,7 @@ namespace canmi.Tests
             }
             finally
             {
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
 
@@ -48,15 +43,15 @@ namespace canmi.Tests
             Form1 f = DangNhap("an");
             try
             {
-                DataGridViewRow dong = Dong(f, soHoaDon);
+                DataGridViewRow dong = DongLuoi(f, soHoaDon);
                 Assert.Equal(new object[] { "51C-00004", "Nguyễn Văn Bình", "Sỏi" }, new[] { dong.Cells[2].Value, dong.Cells[3].Value, dong.Cells[4].Value });
                 Assert.Equal("14,700,000", dong.Cells[14].Value);
                 Assert.Equal("ghi chú", dong.Cells[16].Value);
-                Assert.Null(Dong(f, "TRAMKHAC1"));
+                Assert.Null(DongLuoi(f, "TRAMKHAC1"));
             }
             finally
             {
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
 
@@ -80,7 +75,7 @@ namespace canmi.Tests
             finally
             {
                 File.WriteAllText(tep, cu);
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
 
@@ -99,18 +94,18 @@ namespace canmi.Tests
                 String[] hoaDon = HoaDonTrenServer().Select(x => x.Split('|')).Single(x => x[2] == soXe);
                 Assert.Equal(new[] { "TRAMCAN1", Tim(f, "cbbKH").Text, Tim(f, "cbbHH").Text, "20,000", "5,000", "15,000", "an" },
                     new[] { hoaDon[0], hoaDon[3], hoaDon[4], hoaDon[7], hoaDon[8], hoaDon[9], hoaDon[15] });
-                Assert.Equal(soXe, Dong(f, hoaDon[1]).Cells[2].Value);
+                Assert.Equal(soXe, DongLuoi(f, hoaDon[1]).Cells[2].Value);
                 Assert.Equal("", Tim(f, "txtSoXe").Text);
 
                 ChonHoaDon(f, hoaDon[1]);
                 Tim(f, "txtGhiChu").Text = "đã sửa";
                 Nhan(f, "btnSave");
                 Assert.Equal("đã sửa", TrenServer(hoaDon[1])[16]);
-                Assert.Equal("đã sửa", Dong(f, hoaDon[1]).Cells[16].Value);
+                Assert.Equal("đã sửa", DongLuoi(f, hoaDon[1]).Cells[16].Value);
             }
             finally
             {
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
 
@@ -140,7 +135,7 @@ namespace canmi.Tests
             }
             finally
             {
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
 
@@ -157,7 +152,7 @@ namespace canmi.Tests
             }
             finally
             {
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
 
@@ -172,19 +167,19 @@ namespace canmi.Tests
                 ChonHoaDon(f, conLai);
                 Assert.Equal(new[] { "Chưa Điền Lý Do Xóa." }, TraLoiHopThoai(() => Nhan(f, "btnXoa")));
                 Assert.NotNull(TrenServer(conLai));
-                Assert.NotNull(Dong(f, conLai));
+                Assert.NotNull(DongLuoi(f, conLai));
 
                 ChonHoaDon(f, soHoaDon);
                 ((ComboBox)Tim(f, "cbbLyDoXoa")).SelectedIndex = 0;
                 Nhan(f, "btnXoa");
                 Assert.Null(TrenServer(soHoaDon));
-                Assert.Null(Dong(f, soHoaDon));
+                Assert.Null(DongLuoi(f, soHoaDon));
                 Assert.Contains("|Sai Số Cân|TRAMCAN1|" + soHoaDon + "|", File.ReadAllLines(Path.Combine(thuMucDuLieu, "xoa.txt")).Last());
                 Assert.Equal("Thông Báo: Xóa Dữ Liệu Thành Công!", Tim(f, "status").Text);
             }
             finally
             {
-                GiaoDien.Dong(f);
+                Dong(f);
             }
         }
     }
