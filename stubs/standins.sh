@@ -4,6 +4,7 @@
 #   the web server  php -S 127.0.0.1:8080 serving stubs/server (data in $CANMI_DATA, /tmp/canmi-data)
 #   the scale       a pty pair: the program's end /tmp/canmi-scale, the far end /tmp/canmi-scale-dev (stubs/scale.sh)
 #   the board       a pty pair: the program's end /tmp/canmi-board, the far end /tmp/canmi-board-dev, logged to /tmp/canmi-board.log
+#   DataReceived    stubs/SerialHost.cs, built beside canmi.exe when it is there, raises it as .NET does
 #   the printer     CUPS with a cups-pdf queue "PDF" as default printer, tickets in $HOME/PDF
 # Usage: stubs/standins.sh COMMAND...
 cd "$(dirname "$0")/.." || exit 1
@@ -23,6 +24,9 @@ php -S 127.0.0.1:8080 -t stubs/server >/dev/null 2>&1 &
 pids+=($!)
 
 gcc -shared -fPIC -o /tmp/canmi-ptyioctl.so stubs/ptyioctl.c -ldl || exit 1
+if [ -f src/bin/Debug/net48/canmi.exe ]; then
+    mcs -r:System.Windows.Forms.dll -out:src/bin/Debug/net48/SerialHost.exe stubs/SerialHost.cs || exit 1
+fi
 export LD_PRELOAD=/tmp/canmi-ptyioctl.so
 for thietBi in scale board; do
     rm -f /tmp/canmi-$thietBi /tmp/canmi-$thietBi-dev
