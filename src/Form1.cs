@@ -24,6 +24,12 @@ namespace canmi
         }
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // dừng luồng nhận số cân
+            if (t != null)
+            {
+                t.Abort();
+            }
+
             // Close _serialPort
             if (_serialPort.IsOpen)
             {
@@ -397,9 +403,9 @@ namespace canmi
 
                     String baseURL = server + "/canmi/themBaoCao.php?tenTramCan=" + tramCan +
                         "&soHoaDon=" + soHoaDon +
-                        "&soXe=" + txtSoXe.Text +
-                        "&khachHang=" + cbbKH.Text +
-                        "&hangHoa=" + cbbHH.Text +
+                        "&soXe=" + HttpUtility.UrlEncode(txtSoXe.Text) +
+                        "&khachHang=" + HttpUtility.UrlEncode(cbbKH.Text) +
+                        "&hangHoa=" + HttpUtility.UrlEncode(cbbHH.Text) +
                         "&ngayVao=" + HttpUtility.UrlEncode(lblDate1.Text) +
                         "&ngayRa=" + HttpUtility.UrlEncode(lblDate2.Text) +
                         "&TLCan1=" + TLCan1.Text +
@@ -410,7 +416,7 @@ namespace canmi
                         "&TLThucTe=" + TLThucTe.Text +
                         "&donGia=" + txtDonGia.Text +
                         "&thanhTien=" + txtThanhTien.Text +
-                        "&nhanVien=" + tenNV +
+                        "&nhanVien=" + HttpUtility.UrlEncode(tenNV) +
                         "&ghiChu=" + HttpUtility.UrlEncode(txtGhiChu.Text) +
                         "&ratio=" + ratio.ToString();
 
@@ -424,11 +430,13 @@ namespace canmi
                         if (responseString == "error")
                         {
                             guiThongBao("Không thể thêm dữ liệu lên server.");
+                            return;
                         }
                     }
                     catch
                     {
                         MessageBox.Show("Không thể thêm dữ liệu lên server.");
+                        return;
                     }
 
                     int i = dgv.Rows.Add();
@@ -483,9 +491,9 @@ namespace canmi
 
                         String baseURL = server + "/canmi/themBaoCao.php?tenTramCan=" + tramCan +
                             "&soHoaDon=" + txtHoaDon.Text +
-                            "&soXe=" + txtSoXe.Text +
-                            "&khachHang=" + cbbKH.Text +
-                            "&hangHoa=" + cbbHH.Text +
+                            "&soXe=" + HttpUtility.UrlEncode(txtSoXe.Text) +
+                            "&khachHang=" + HttpUtility.UrlEncode(cbbKH.Text) +
+                            "&hangHoa=" + HttpUtility.UrlEncode(cbbHH.Text) +
                             "&ngayVao=" + HttpUtility.UrlEncode(lblDate1.Text) +
                             "&ngayRa=" + HttpUtility.UrlEncode(lblDate2.Text) +
                             "&TLCan1=" + TLCan1.Text +
@@ -496,7 +504,7 @@ namespace canmi
                             "&TLThucTe=" + TLThucTe.Text +
                             "&donGia=" + txtDonGia.Text +
                             "&thanhTien=" + txtThanhTien.Text +
-                            "&nhanVien=" + tenNV +
+                            "&nhanVien=" + HttpUtility.UrlEncode(tenNV) +
                             "&ghiChu=" + HttpUtility.UrlEncode(txtGhiChu.Text) +
                             "&ratio=" + ratio.ToString();
 
@@ -510,11 +518,13 @@ namespace canmi
                             if (responseString == "error")
                             {
                                 guiThongBao("Không thể cập nhật dữ liệu lên server.");
+                                return;
                             }
                         }
                         catch
                         {
                             MessageBox.Show("Không thể cập nhật dữ liệu lên server.");
+                            return;
                         }
 
                         dgv.Rows[r].Cells[2].Value = txtSoXe.Text;
@@ -536,6 +546,7 @@ namespace canmi
                     else
                     {
                         MessageBox.Show("Đã xảy ra trục trặc, không thể lưu.");
+                        return;
                     }
 
                     txtHoaDon.Text = "";
@@ -595,9 +606,9 @@ namespace canmi
 
                         String baseURL = server + "/canmi/themBaoCao.php?tenTramCan=" + tramCan +
                             "&soHoaDon=" + soHoaDon +
-                            "&soXe=" + txtSoXe.Text +
-                            "&khachHang=" + cbbKH.Text +
-                            "&hangHoa=" + cbbHH.Text +
+                            "&soXe=" + HttpUtility.UrlEncode(txtSoXe.Text) +
+                            "&khachHang=" + HttpUtility.UrlEncode(cbbKH.Text) +
+                            "&hangHoa=" + HttpUtility.UrlEncode(cbbHH.Text) +
                             "&ngayVao=" + HttpUtility.UrlEncode(lblDate1.Text) +
                             "&ngayRa=" + HttpUtility.UrlEncode(lblDate2.Text) +
                             "&TLCan1=" + TLCan1.Text +
@@ -608,7 +619,7 @@ namespace canmi
                             "&TLThucTe=" + TLThucTe.Text +
                             "&donGia=" + txtDonGia.Text +
                             "&thanhTien=" + txtThanhTien.Text +
-                            "&nhanVien=" + tenNV +
+                            "&nhanVien=" + HttpUtility.UrlEncode(tenNV) +
                             "&ghiChu=" + HttpUtility.UrlEncode(txtGhiChu.Text) +
                             "&ratio=" + ratio.ToString();
 
@@ -622,11 +633,13 @@ namespace canmi
                             if (responseString == "error")
                             {
                                 guiThongBao("Không thể thêm dữ liệu lên server.");
+                                return;
                             }
                         }
                         catch
                         {
                             MessageBox.Show("Không thể thêm dữ liệu lên server.");
+                            return;
                         }
 
                         int i = dgv.Rows.Add();
@@ -693,9 +706,9 @@ namespace canmi
 
                         String baseURL = server + "/canmi/themBaoCao.php?tenTramCan=" + tramCan +
                             "&soHoaDon=" + txtHoaDon.Text +
-                            "&soXe=" + txtSoXe.Text +
-                            "&khachHang=" + cbbKH.Text +
-                            "&hangHoa=" + cbbHH.Text +
+                            "&soXe=" + HttpUtility.UrlEncode(txtSoXe.Text) +
+                            "&khachHang=" + HttpUtility.UrlEncode(cbbKH.Text) +
+                            "&hangHoa=" + HttpUtility.UrlEncode(cbbHH.Text) +
                             "&ngayVao=" + HttpUtility.UrlEncode(lblDate1.Text) +
                             "&ngayRa=" + HttpUtility.UrlEncode(lblDate2.Text) +
                             "&TLCan1=" + TLCan1.Text +
@@ -706,7 +719,7 @@ namespace canmi
                             "&TLThucTe=" + TLThucTe.Text +
                             "&donGia=" + txtDonGia.Text +
                             "&thanhTien=" + txtThanhTien.Text +
-                            "&nhanVien=" + tenNV +
+                            "&nhanVien=" + HttpUtility.UrlEncode(tenNV) +
                             "&ghiChu=" + HttpUtility.UrlEncode(txtGhiChu.Text) +
                             "&ratio=" + ratio.ToString();
 
@@ -719,11 +732,13 @@ namespace canmi
                             if (responseString == "error")
                             {
                                 guiThongBao("Không thể cập nhật dữ liệu lên server.");
+                                return;
                             }
                         }
                         catch
                         {
                             MessageBox.Show("Không thể cập nhật dữ liệu lên server.");
+                            return;
                         }
 
                         dgv.Rows[r].Cells[2].Value = txtSoXe.Text;
@@ -749,9 +764,9 @@ namespace canmi
 
                         String baseURL = server + "/canmi/themBaoCao.php?tenTramCan=" + tramCan +
                             "&soHoaDon=" + soHoaDon +
-                            "&soXe=" + txtSoXe.Text +
-                            "&khachHang=" + cbbKH.Text +
-                            "&hangHoa=" + cbbHH.Text +
+                            "&soXe=" + HttpUtility.UrlEncode(txtSoXe.Text) +
+                            "&khachHang=" + HttpUtility.UrlEncode(cbbKH.Text) +
+                            "&hangHoa=" + HttpUtility.UrlEncode(cbbHH.Text) +
                             "&ngayVao=" + HttpUtility.UrlEncode(lblDate1.Text) +
                             "&ngayRa=" + HttpUtility.UrlEncode(lblDate2.Text) +
                             "&TLCan1=" + TLCan1.Text +
@@ -762,7 +777,7 @@ namespace canmi
                             "&TLThucTe=" + TLThucTe.Text +
                             "&donGia=" + txtDonGia.Text +
                             "&thanhTien=" + txtThanhTien.Text +
-                            "&nhanVien=" + tenNV +
+                            "&nhanVien=" + HttpUtility.UrlEncode(tenNV) +
                             "&ghiChu=" + HttpUtility.UrlEncode(txtGhiChu.Text) +
                             "&ratio=" + ratio.ToString();
 
@@ -776,11 +791,13 @@ namespace canmi
                             if (responseString == "error")
                             {
                                 guiThongBao("Không thể thêm dữ liệu lên server.");
+                                return;
                             }
                         }
                         catch
                         {
                             MessageBox.Show("Không thể thêm dữ liệu lên server.");
+                            return;
                         }
 
                         r = dgv.Rows.Add();
@@ -853,8 +870,12 @@ namespace canmi
                                     lblDate2.Invoke(new MethodInvoker(delegate
                                     {
                                         TLCan2.Text = "0";
-                                        TLCan2.Text = String.Format("{0:n0}", Convert.ToDouble(txtTLXacXe.Text));
-                                        lblDate2.Text = String.Format("{0:dd/MM/yyyy HH:mm:ss}", DateTime.Now);
+                                        try
+                                        {
+                                            TLCan2.Text = String.Format("{0:n0}", Convert.ToDouble(txtTLXacXe.Text));
+                                            lblDate2.Text = String.Format("{0:dd/MM/yyyy HH:mm:ss}", DateTime.Now);
+                                        }
+                                        catch { }
                                     }));
                                 }
                                 Thread.Sleep(500);
@@ -932,7 +953,7 @@ namespace canmi
                 SerialPort sp = (SerialPort)sender;
                 byte[] buf = new byte[sp.BytesToRead];
 
-                sp.Read(buf, 0, buf.Count() - 1);
+                sp.Read(buf, 0, buf.Count());
 
                 string data = Encoding.UTF8.GetString(buf);
 
@@ -1052,6 +1073,7 @@ namespace canmi
             try
             {
                 txtDonGia.Text = String.Format("{0:n0}", Double.Parse(txtDonGia.Text));
+                txtDonGia.SelectionStart = txtDonGia.Text.Length;
                 txtThanhTien.Text = String.Format("{0:n0}", Convert.ToDouble(TLThucTe.Text) * Convert.ToDouble(txtDonGia.Text));
             }
             catch
@@ -1100,7 +1122,7 @@ namespace canmi
                     {
                         String baseURL = server + "/canmi/xoaBaoCao.php?tenTramCan=" + tramCan +
                         "&soHoaDon=" + row.Cells[1].Value.ToString() +
-                        "&lyDoXoa=" + cbbLyDoXoa.Text.Trim();
+                        "&lyDoXoa=" + HttpUtility.UrlEncode(cbbLyDoXoa.Text.Trim());
 
                         String responseString = "error";
                         try
@@ -1118,6 +1140,7 @@ namespace canmi
                         if (responseString == "error")
                         {
                             guiThongBao("Xóa Dữ Liệu Thất Bại!");
+                            continue;
                         }
                         else
                         {
@@ -1156,10 +1179,13 @@ namespace canmi
                     {
                         PrinterSettings settings = new PrinterSettings();
                         IEnumerable<PaperSize> paperSizes = settings.PaperSizes.Cast<PaperSize>();
-                        PaperSize sizeA5 = paperSizes.First<PaperSize>(size => size.Kind == PaperKind.A5);
+                        PaperSize sizeA5 = paperSizes.FirstOrDefault<PaperSize>(size => size.Kind == PaperKind.A5);
 
                         printDocument.PrinterSettings = settings;
-                        printDocument.DefaultPageSettings.PaperSize = sizeA5;
+                        if (sizeA5 != null)
+                        {
+                            printDocument.DefaultPageSettings.PaperSize = sizeA5;
+                        }
                         printDocument.DefaultPageSettings.Landscape = true;
 
                         printDialog.Document = printDocument;
@@ -1353,10 +1379,13 @@ namespace canmi
                     {
                         PrinterSettings settings = new PrinterSettings();
                         IEnumerable<PaperSize> paperSizes = settings.PaperSizes.Cast<PaperSize>();
-                        PaperSize sizeA5 = paperSizes.First<PaperSize>(size => size.Kind == PaperKind.A5);
+                        PaperSize sizeA5 = paperSizes.FirstOrDefault<PaperSize>(size => size.Kind == PaperKind.A5);
 
                         printDocument.PrinterSettings = settings;
-                        printDocument.DefaultPageSettings.PaperSize = sizeA5;
+                        if (sizeA5 != null)
+                        {
+                            printDocument.DefaultPageSettings.PaperSize = sizeA5;
+                        }
                         printDocument.DefaultPageSettings.Landscape = true;
 
                         printPreviewDialog.Document = printDocument;
@@ -1372,6 +1401,7 @@ namespace canmi
             try
             {
                 txtTLXacXe.Text = String.Format("{0:n0}", Double.Parse(txtTLXacXe.Text));
+                txtTLXacXe.SelectionStart = txtTLXacXe.Text.Length;
             }
             catch
             {

@@ -77,12 +77,13 @@ namespace canmi.Tests
                 CheckBox canXac = (CheckBox)Tim(f, "chkCanXac");
                 canXac.Checked = true;
                 Assert.True(Tim(f, "txtTLXacXe").Enabled);
-                Tim(f, "txtTLXacXe").Text = "5000";
-                Assert.Equal("5,000", Tim(f, "txtTLXacXe").Text);
+                Tim(f, "txtTLXacXe").Text = "";
+                Go(f, "txtTLXacXe", "15000");
+                Assert.Equal("15,000", Tim(f, "txtTLXacXe").Text);
 
                 NhanCan(f);
                 GuiKhung(f, 20000);
-                Cho(() => Tim(f, "TLCan1").Text == "20,400" && Tim(f, "TLCan2").Text == "5,000" && Tim(f, "TLHang").Text == "15,400");
+                Cho(() => Tim(f, "TLCan1").Text == "20,400" && Tim(f, "TLCan2").Text == "15,000" && Tim(f, "TLHang").Text == "5,400");
                 DungCan(f);
 
                 // after a first weighing the box can't be checked
@@ -119,6 +120,11 @@ namespace canmi.Tests
 
                 Tim(f, "txtTapChat").Text = "";
                 Assert.Equal(new[] { "0", "5,000", "5,000,000" }, new[] { Tim(f, "TLTapChat").Text, Tim(f, "TLThucTe").Text, Tim(f, "txtThanhTien").Text });
+
+                // a price typed key by key keeps its digits in order
+                Tim(f, "txtDonGia").Text = "";
+                Go(f, "txtDonGia", "12000");
+                Assert.Equal(new[] { "12,000", "60,000,000" }, new[] { Tim(f, "txtDonGia").Text, Tim(f, "txtThanhTien").Text });
             }
             finally
             {

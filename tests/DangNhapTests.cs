@@ -72,7 +72,16 @@ namespace canmi.Tests
             Assert.True(can.IsOpen && bangDiem.IsOpen);
             try
             {
+                // closed while the scale is being read: the reading stops with the window, with no fault
+                NhanCan(f);
+                System.Threading.Thread doc = (System.Threading.Thread)Truong(f, "t");
+                Object loi = null;
+                UnhandledExceptionEventHandler bat = (s, e) => loi = e.ExceptionObject;
+                AppDomain.CurrentDomain.UnhandledException += bat;
                 f.Close();
+                Cho(() => !doc.IsAlive);
+                AppDomain.CurrentDomain.UnhandledException -= bat;
+                Assert.Null(loi);
                 Assert.False(can.IsOpen || bangDiem.IsOpen);
                 Assert.Single(Application.OpenForms.OfType<Login>(), l => l.Visible);
             }

@@ -82,6 +82,16 @@ namespace canmi.Tests
             ((Button)Tim(f, ten)).PerformClick();
         }
 
+        // types the text into a box a key at a time, at the caret, as the user does
+        public static void Go(Form f, String ten, String chu)
+        {
+            TextBox o = (TextBox)Tim(f, ten);
+            foreach (char c in chu)
+            {
+                o.SelectedText = c.ToString();
+            }
+        }
+
         public static object Truong(object o, String ten)
         {
             return o.GetType().GetField(ten, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);

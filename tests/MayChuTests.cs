@@ -110,9 +110,11 @@ namespace canmi.Tests
         }
 
         [Fact]
-        public void LuuLai_ThieuThongTinBiTuChoi()
+        public void LuuLai_ThieuThongTinHoacKhongLuuDuocBiTuChoi()
         {
+            String daLuu = ThemHoaDon("51C-00014");
             Form1 f = DangNhap("an");
+            String server = (String)Truong(f, "server");
             try
             {
                 int soDong = ((DataGridView)Tim(f, "dgv")).Rows.Count;
@@ -129,6 +131,23 @@ namespace canmi.Tests
                 Tim(f, "cbbHH").Text = "Sỏi";
                 Tim(f, "cbbKH").Text = "";
                 Assert.Equal(new[] { "Vui Lòng Chọn Khách Hàng Trước Khi Lưu!" }, TraLoiHopThoai(() => Nhan(f, "btnSave")));
+
+                // the server can't store it: nothing is shown as saved and the fields stay
+                Tim(f, "cbbKH").Text = "Nguyễn Văn Bình";
+                DatTruong(f, "server", "http://127.0.0.1:9");
+                Assert.Equal(new[] { "Không thể thêm dữ liệu lên server." }, TraLoiHopThoai(() => Nhan(f, "btnSave")));
+                Assert.Equal("51C-00008", Tim(f, "txtSoXe").Text);
+
+                ChonHoaDon(f, daLuu);
+                Tim(f, "txtGhiChu").Text = "đã sửa";
+                Assert.Equal(new[] { "Không thể cập nhật dữ liệu lên server." }, TraLoiHopThoai(() => Nhan(f, "btnSave")));
+                Assert.Equal(new object[] { daLuu, "ghi chú" }, new[] { Tim(f, "txtHoaDon").Text, DongLuoi(f, daLuu).Cells[16].Value });
+
+                // the invoice being edited is not in the grid
+                DatTruong(f, "server", server);
+                Tim(f, "txtHoaDon").Text = "TRAMCAN1KHONGCO";
+                Assert.Equal(new[] { "Đã xảy ra trục trặc, không thể lưu." }, TraLoiHopThoai(() => Nhan(f, "btnSave")));
+                Assert.Equal(new[] { "TRAMCAN1KHONGCO", "Thông Báo: Welcome Chương Trình Cân" }, new[] { Tim(f, "txtHoaDon").Text, Tim(f, "status").Text });
 
                 Assert.Equal(soDong, ((DataGridView)Tim(f, "dgv")).Rows.Count);
                 Assert.Equal(soHoaDon, HoaDonTrenServer().Count);
