@@ -1328,6 +1328,9 @@ namespace canmi
             printFontSmall.Dispose();
             printFontMedium.Dispose();
             printFontLarge.Dispose();
+            strFormat.Dispose();
+            strCenter.Dispose();
+            strFar.Dispose();
         }
 
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
