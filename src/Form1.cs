@@ -104,7 +104,6 @@ namespace canmi
                 String baseURL = server + "/canmi/layRatio.php?tenTramCan=" + tramCan;
                 WebClient client = new WebClient();
                 client.Encoding = System.Text.Encoding.UTF8;
-                client.Encoding = System.Text.Encoding.UTF8;
                 string downloadString = client.DownloadString(baseURL);
                 ratio = Convert.ToDouble(downloadString);
             }
@@ -241,7 +240,6 @@ namespace canmi
             {
                 WebClient client = new WebClient();
                 client.Encoding = System.Text.Encoding.UTF8;
-                client.Encoding = System.Text.Encoding.UTF8;
                 downloadString = client.DownloadString(baseURL);
             }
             catch
@@ -301,7 +299,6 @@ namespace canmi
             {
                 WebClient client = new WebClient();
                 client.Encoding = System.Text.Encoding.UTF8;
-                client.Encoding = System.Text.Encoding.UTF8;
                 downloadString = client.DownloadString(baseURL);
             }
             catch
@@ -342,7 +339,6 @@ namespace canmi
             try
             {
                 WebClient client = new WebClient();
-                client.Encoding = System.Text.Encoding.UTF8;
                 client.Encoding = System.Text.Encoding.UTF8;
                 downloadString = client.DownloadString(baseURL);
             }
@@ -423,7 +419,6 @@ namespace canmi
                     try
                     {
                         WebClient client = new WebClient();
-                        client.Encoding = System.Text.Encoding.UTF8;
                         client.Encoding = System.Text.Encoding.UTF8;
                         String responseString = client.DownloadString(baseURL);
 
@@ -511,7 +506,6 @@ namespace canmi
                         try
                         {
                             WebClient client = new WebClient();
-                            client.Encoding = System.Text.Encoding.UTF8;
                             client.Encoding = System.Text.Encoding.UTF8;
                             String responseString = client.DownloadString(baseURL);
 
@@ -627,7 +621,6 @@ namespace canmi
                         {
                             WebClient client = new WebClient();
                             client.Encoding = System.Text.Encoding.UTF8;
-                            client.Encoding = System.Text.Encoding.UTF8;
                             String responseString = client.DownloadString(baseURL);
 
                             if (responseString == "error")
@@ -727,7 +720,6 @@ namespace canmi
                         {
                             WebClient client = new WebClient();
                             client.Encoding = System.Text.Encoding.UTF8;
-                            client.Encoding = System.Text.Encoding.UTF8;
                             String responseString = client.DownloadString(baseURL);
                             if (responseString == "error")
                             {
@@ -784,7 +776,6 @@ namespace canmi
                         try
                         {
                             WebClient client = new WebClient();
-                            client.Encoding = System.Text.Encoding.UTF8;
                             client.Encoding = System.Text.Encoding.UTF8;
                             String responseString = client.DownloadString(baseURL);
 
@@ -1129,7 +1120,6 @@ namespace canmi
                         {
                             WebClient client = new WebClient();
                             client.Encoding = System.Text.Encoding.UTF8;
-                            client.Encoding = System.Text.Encoding.UTF8;
                             responseString = client.DownloadString(baseURL);
                         }
                         catch
@@ -1437,7 +1427,6 @@ namespace canmi
             {
                 String baseURL = server + "/canmi/layRatio.php?tenTramCan=" + tramCan;
                 WebClient client = new WebClient();
-                client.Encoding = System.Text.Encoding.UTF8;
                 client.Encoding = System.Text.Encoding.UTF8;
                 string downloadString = client.DownloadString(baseURL);
                 ratio = Convert.ToDouble(downloadString);
